@@ -1,0 +1,7 @@
+/// <summary>
+/// The main menu screens switched between in MenuPrincipalController.
+/// </summary>
+public enum Menus {
+	
+	MenuPrincipal,Creditos,Opcoes
+}
