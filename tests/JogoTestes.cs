@@ -104,4 +104,17 @@ public class JogoTestes {
 		string saida = Joga("level1", new string[0]);
 		foreach(string fase in new[] { "Start", "Execute", "Stop" }) Assert.Contains("ActionTemplate_BOO " + fase + ": SUCCESS\n", saida);
 	}
+
+	[Fact]
+	public void PausaSoMostraOsBotoesPausado() {
+		Assert.DoesNotContain("(Resume)", Tela(Joga("level1", new string[0])));
+		string pausado = Tela(Joga("level1", new[] { "Escape" }));
+		Assert.Contains("timeScale 0", pausado);
+		Assert.Contains("(Resume)", pausado);
+		Assert.Contains("(Exit to Menu)", pausado);
+		string retomado = Tela(Joga("level1", new[] { "Escape", "Resume" }));
+		Assert.Contains("timeScale 1", retomado);
+		Assert.DoesNotContain("(Resume)", retomado);
+		Assert.StartsWith("== MenuPrincipal, timeScale 1", Tela(Joga("level1", new[] { "Escape", "Exit to Menu" })));
+	}
 }

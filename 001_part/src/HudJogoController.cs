@@ -26,8 +26,9 @@ public class HudJogoController : MonoBehaviour {
 	
 	void OnGUI() {
 		
-		// The pause buttons are drawn every frame, paused or not, starting at 20% of the screen
-		// height.
+		// The pause buttons are drawn only while paused, starting at 20% of the screen height.
+		if(!jogoControler.JogoEstahPausado()) return;
+		
 		GUILayout.BeginArea(new Rect((Screen.width/2)-(120/2),Screen.height-(0.8f * Screen.height),120,Screen.height));
 		
 		if(GUILayout.Button ("Resume"))  {
