@@ -2,6 +2,7 @@
 // the host example call. OnGUI draws as text: GUI.tela holds the lines of the frame's screen.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -113,7 +114,7 @@ namespace UnityEngine {
 
 		static Dictionary<string, float> Ler() {
 			if(!File.Exists(arquivo)) return new Dictionary<string, float>();
-			return File.ReadAllLines(arquivo).Select(l => l.Split('=')).ToDictionary(p => p[0], p => float.Parse(p[1]));
+			return File.ReadAllLines(arquivo).Select(l => l.Split('=')).ToDictionary(p => p[0], p => float.Parse(p[1], CultureInfo.InvariantCulture));
 		}
 
 		public static bool HasKey(string chave) {
@@ -129,7 +130,7 @@ namespace UnityEngine {
 		public static void SetFloat(string chave, float valor) {
 			Dictionary<string, float> valores = Ler();
 			valores[chave] = valor;
-			File.WriteAllLines(arquivo, valores.Select(p => p.Key + "=" + p.Value));
+			File.WriteAllLines(arquivo, valores.Select(p => p.Key + "=" + p.Value.ToString(CultureInfo.InvariantCulture)));
 		}
 	}
 

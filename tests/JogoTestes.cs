@@ -57,9 +57,9 @@ public class JogoTestes {
 
 	[Fact]
 	public void CreditosMostraOTextoEVolta() {
-		string saida = Joga("MenuPrincipal", new[] { "Credits" });
-		Assert.Contains("Credits text", Tela(saida));
-		Assert.Contains("(Play)", Tela(Joga("MenuPrincipal", new[] { "Credits", "Back" })));
+		string saida = Joga("MenuPrincipal", new[] { "Credits", "Back" });
+		Assert.Contains("Credits text", saida);
+		Assert.Contains("(Play)", Tela(saida));
 	}
 
 	[Theory]
