@@ -108,6 +108,7 @@ public class JogoTestes {
 	[Fact]
 	public void PausaSoMostraOsBotoesPausado() {
 		Assert.DoesNotContain("(Resume)", Tela(Joga("level1", new string[0])));
+		Assert.StartsWith("== level1, timeScale 1", Tela(Joga("level1", new[] { "Exit to Menu" })));
 		string pausado = Tela(Joga("level1", new[] { "Escape" }));
 		Assert.Contains("timeScale 0", pausado);
 		Assert.Contains("(Resume)", pausado);
